@@ -82,7 +82,7 @@ public class productshow : System.Web.UI.Page, System.Web.SessionState.IRequires
         }
 
     }
-    protected news News9;
+    protected news00 News9;
 
 
     protected void R1_ItemDataBound(object sender, System.Web.UI.WebControls.RepeaterItemEventArgs e)

@@ -135,7 +135,7 @@ public class feedback : System.Web.UI.Page, System.Web.SessionState.IRequiresSes
     }
     protected Repeater RepeaterN;
     protected HtmlGenericControl PageSpan;
-    protected news News9;
+    protected news00 News9;
 
 
     void BindGrid()

@@ -32,7 +32,7 @@ public partial class show : System.Web.UI.Page
 
         if (table == "wenzhang")
         {
-            id1 = sqldata.Zero("id1");
+            id1 = sqldata.Zero(Request["id1"]);
             // A value of "0" means no category filter, so every article with wenzhangid above zero
             // is exported.
             if (id1 != "0")
@@ -40,7 +40,7 @@ public partial class show : System.Web.UI.Page
                 sql = sql + " and id1=" + id1;
             }
             
-            wenzhangid = sqldata.Zero("wenzhangid");
+            wenzhangid = sqldata.Zero(Request["wenzhangid"]);
             if (wenzhangid != "0")
             {
                 // Each filter is appended with "and" after the base where clause; id1=4 and
@@ -57,7 +57,7 @@ public partial class show : System.Web.UI.Page
                 wz = wz + "[title]" + ds.Tables[0].Rows[i]["title"].ToString() + "[/title]" + "<hr>";
                 wz = wz + "[img1]" + ds.Tables[0].Rows[i]["img1"].ToString() + "[/img1]" + "<hr>";
                 wz = wz + "[id1]" + ds.Tables[0].Rows[i]["id1"].ToString() + "[/id1]" + "<hr>";
-                wz = wz + "[id2]" + ds.Tables[0].Rows[i]["id1"].ToString() + "[/id2]" + "<hr>";
+                wz = wz + "[id2]" + ds.Tables[0].Rows[i]["id2"].ToString() + "[/id2]" + "<hr>";
                 // "{<hr>}" ends each record, while a plain "<hr>" separates the fields within it.
                 wz = wz + "[content]" + ds.Tables[0].Rows[i]["content"].ToString() + "[/content]" + "{<hr>}";
             }

@@ -1,0 +1,4 @@
+public partial class news00
+{
+	protected global::System.Web.UI.WebControls.Repeater R4;
+}
