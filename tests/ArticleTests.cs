@@ -65,8 +65,9 @@ public class ArticleTests(Site site)
 		Assert.Matches("<title>\\s*新闻3\\s*</title>", page);
 		Assert.Contains("<h2>公司新闻</h2>", page);
 		Assert.Contains("日期：2026-03-03", page);
-		Assert.Contains("<a href=\"newsshow.aspx?id=9\">新闻9</a>", page);
+		Assert.Contains("上一篇：<a href=\"newsshow.aspx?id=4\">新闻4</a>", page);
 		Assert.Contains("下一篇：<a href=\"newsshow.aspx?id=\"></a>暂无", page);
+		Assert.Contains("下一篇：<a href=\"newsshow.aspx?id=4\">新闻4</a>", site.Get("newsshow.aspx?id=5"));
 
 		Assert.Contains("上一篇：<a href=\"newsshow.aspx?id=\"></a>暂无", site.Get("newsshow.aspx?id="));
 	}

@@ -36,7 +36,7 @@ public partial class newsshow : System.Web.UI.Page
                 classname = sqldata.GetValue("select classname from [class] where classid=" + id2);
                 sqldata.AddData("update wenzhang set dj=dj+1 where wenzhangid="+id);
             }
-            dr = sqldata.GetDataRow("select top 1 * from wenzhang where wenzhangid>" + id + " and id2=" + id2 + " order by wenzhangid desc");
+            dr = sqldata.GetDataRow("select top 1 * from wenzhang where wenzhangid>" + id + " and id2=" + id2 + " order by wenzhangid asc");
             if (dr != null)
             {
                 title1 = dr["title"].ToString();
@@ -47,7 +47,7 @@ public partial class newsshow : System.Web.UI.Page
                 t1 = "暂无";
             }
 
-            dr = sqldata.GetDataRow("select top 1 * from wenzhang where wenzhangid<" + id + " and id2=" + id2 + " order by wenzhangid asc");
+            dr = sqldata.GetDataRow("select top 1 * from wenzhang where wenzhangid<" + id + " and id2=" + id2 + " order by wenzhangid desc");
             if (dr != null)
             {
                 title2 = dr["title"].ToString();
