@@ -45,7 +45,7 @@ public class feedback : System.Web.UI.Page, System.Web.SessionState.IRequiresSes
             System.Data.OleDb.OleDbDataAdapter da = new System.Data.OleDb.OleDbDataAdapter("select * from feedback where feedbackid=0", conn);
             System.Data.DataSet ds = new System.Data.DataSet();
             ds.Clear();
-            System.Data.OleDb.OleDbCommandBuilder weke = new System.Data.OleDb.OleDbCommandBuilder(da);
+            System.Data.OleDb.OleDbCommandBuilder builder = new System.Data.OleDb.OleDbCommandBuilder(da);
             da.Fill(ds, "feedback");
             System.Data.DataRow fq;
             fq = ds.Tables["feedback"].NewRow();
